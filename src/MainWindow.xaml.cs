@@ -809,6 +809,8 @@ namespace Multiverse_Launcher
 				{
 					if (File.Exists(arguments[i]))
 					{ InstallPack(arguments[i], true); }
+					else
+					{ return (ArgResolveResult.PathNotFound, arguments[i]); }
 				}
 				else if (arguments[i].StartsWith("https://") && arguments[i].Contains(".pack") && !arguments[i].Contains("MultiverseLauncher"))
 				{
@@ -1203,6 +1205,7 @@ namespace Multiverse_Launcher
 			}, CancellationToken.None, TaskContinuationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
 
 			Launch.ResumeProcess(pi);
+			InitGameStatusTimer();
 			await controller.CloseAsync();
 		}
 

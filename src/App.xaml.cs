@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Multiverse_Launcher
+{
+	public partial class App : Application
+	{
+	}
+}
