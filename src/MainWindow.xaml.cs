@@ -539,7 +539,7 @@ namespace Multiverse_Launcher
 					ProgressDialogController controller = await this.ShowProgressAsync(FindResource("lngInstallingPack").ToString(), FindResource("lngPleaseWait").ToString());
 					controller.Maximum = archive.Entries.Count();
 					controller.Minimum = 0;
-					await Task.Run(() =>
+					Task extraction = Task.Run(() =>
 					{
 						var reader = archive.ExtractAllEntries();
 						while (reader.MoveToNextEntry())
@@ -567,7 +567,9 @@ namespace Multiverse_Launcher
 							controller.SetProgress(++progress);
 						}
 					});
+					await Task.WhenAny(extraction); //waits without throwing, so that the dialog closes when the extraction fails too
 					await controller.CloseAsync();
+					await extraction;
 				});
 			}
 			return true;
@@ -576,7 +578,7 @@ namespace Multiverse_Launcher
 		private ZIPResult ExtractZIP(string zipPath)
 		{
 			zipPath = Regex.Replace(zipPath, "\\\"(?=\\S)", "");
-			var gamedata = Directory.GetDirectories(Environment.CurrentDirectory + "\\Multiverse\\GameData\\", "*", SearchOption.AllDirectories).Where(f => Regex.IsMatch(f, @"\d+$")).ToList();
+			var gamedata = Directory.GetDirectories(Environment.CurrentDirectory + "\\Multiverse\\GameData\\", "*", SearchOption.TopDirectoryOnly).Where(f => Regex.IsMatch(f, @"[\\\/]\d+$")).ToList();
 			Directory.CreateDirectory(Environment.CurrentDirectory + "\\Multiverse\\Temp");
 			DeleteFile(Environment.CurrentDirectory + "\\Multiverse\\Temp\\tmp.json");
 			if (!File.Exists(zipPath))
@@ -663,7 +665,12 @@ namespace Multiverse_Launcher
 			})
 			.ContinueWith((r) =>
 			{
-				if (r.Result == true)
+				if (r.IsFaulted)
+				{
+					CreateCrashLog(r.Exception.ToString());
+					DeleteDirectory(newDirectory);
+				}
+				else if (r.Result == true)
 				{
 					this.Dispatcher.Invoke(() =>
 					{
@@ -822,7 +829,7 @@ namespace Multiverse_Launcher
 
 		private async Task ValidateLibraryDirs()
 		{
-			List<string> nodes = Directory.GetDirectories(Environment.CurrentDirectory + "\\Multiverse\\GameData\\", "*", SearchOption.AllDirectories).Where(f => Regex.IsMatch(f, @"[\\\/]\d+$")).ToList();
+			List<string> nodes = Directory.GetDirectories(Environment.CurrentDirectory + "\\Multiverse\\GameData\\", "*", SearchOption.TopDirectoryOnly).Where(f => Regex.IsMatch(f, @"[\\\/]\d+$")).ToList();
 			foreach (string s in nodes)
 			{
 				if (!File.Exists(s + "\\info.json"))
@@ -1241,6 +1248,7 @@ namespace Multiverse_Launcher
 					if (FileLocked == true)
 					{
 						await DialogManager.ShowMessageAsync(this, "Multiverse", string.Format(FindResource("lngCannotUninstall").ToString(), "\n", flFile));
+						return false;
 					}
 
 					DeleteDirectory(path);
@@ -1601,10 +1609,16 @@ namespace Multiverse_Launcher
 							mod.Links.Add(lnk);
 						}
 
+						string comboBoxes = ini.Read("ComboBoxes", "Controls");
+						string sliders = ini.Read("Sliders", "Controls");
+						string textBoxes = ini.Read("TextBoxes", "Controls");
+						string checkBoxes = ini.Read("CheckBoxes", "Controls");
+
 						//All fields must have data, except for the optional script command key
 						if (string.IsNullOrEmpty(mod.Title) || string.IsNullOrEmpty(mod.GameDescription) || string.IsNullOrEmpty(mod.PreviewDescription)
 							|| string.IsNullOrEmpty(mod.FullDescription) || string.IsNullOrEmpty(mod.Author) || string.IsNullOrEmpty(mod.Version)
-							|| string.IsNullOrEmpty(lua))
+							|| string.IsNullOrEmpty(lua) || string.IsNullOrEmpty(comboBoxes) || string.IsNullOrEmpty(sliders)
+							|| string.IsNullOrEmpty(textBoxes) || string.IsNullOrEmpty(checkBoxes))
 						{
 							//This means that we have missing values in the file, so we skip this mod
 							continue;
@@ -1616,10 +1630,10 @@ namespace Multiverse_Launcher
 							continue;
 						}
 
-						mod.NumComboBoxes = Convert.ToInt32(ini.Read("ComboBoxes", "Controls"));
-						mod.NumSliders = Convert.ToInt32(ini.Read("Sliders", "Controls"));
-						mod.NumTextBoxes = Convert.ToInt32(ini.Read("TextBoxes", "Controls"));
-						mod.NumCheckBoxes = Convert.ToInt32(ini.Read("CheckBoxes", "Controls"));
+						mod.NumComboBoxes = Convert.ToInt32(comboBoxes);
+						mod.NumSliders = Convert.ToInt32(sliders);
+						mod.NumTextBoxes = Convert.ToInt32(textBoxes);
+						mod.NumCheckBoxes = Convert.ToInt32(checkBoxes);
 
 						mod.Index = ModsList.Count;
 						ModsList.Add(mod);
@@ -1839,7 +1853,7 @@ namespace Multiverse_Launcher
 				{
 					if (mod.Load)
 					{
-						file.WriteLineAsync(mod.Title);
+						file.WriteLine(mod.Title);
 					}
 				}
 			}
