@@ -26,7 +26,6 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using System.Xml;
-using D = Microsoft.Win32;
 
 namespace Multiverse_Launcher
 {
@@ -96,9 +95,9 @@ namespace Multiverse_Launcher
 					procs.Where(p => p.Id != Process.GetCurrentProcess().Id).First().Kill(); //force kill prev proc
 				}
 
-				RegistryKey mlkey = D.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
+				RegistryKey mlkey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
 				if (mlkey == null)
-					mlkey = D.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\MultiverseLauncher");
+					mlkey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\MultiverseLauncher");
 				mlkey.SetValue("FName", AppDomain.CurrentDomain.FriendlyName, RegistryValueKind.String); //sets general key, for getting from registry, regardless of launcher name filename
 				mlkey.SetValue("EXE", Process.GetCurrentProcess().ProcessName, RegistryValueKind.String);
 				mlkey.SetValue("Path", Environment.CurrentDirectory, RegistryValueKind.String);
@@ -197,7 +196,7 @@ namespace Multiverse_Launcher
 		{
 			if (Global.IsAdministrator())
 			{
-				RegistryKey rk = D.Registry.ClassesRoot; //"MultiverseLauncher"
+				RegistryKey rk = Registry.ClassesRoot; //"MultiverseLauncher"
 				RegistryKey sk1 = rk.OpenSubKey("MultiverseLauncher", true);
 				if (sk1 == null)
 					sk1 = rk.CreateSubKey("MultiverseLauncher");
@@ -912,7 +911,7 @@ namespace Multiverse_Launcher
 
 		private void InitLanguage()
 		{
-			RegistryKey mlkey = D.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
+			RegistryKey mlkey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
 			object lngSet = null;
 			if (mlkey != null)
 				lngSet = mlkey.GetValue("Language");
@@ -954,7 +953,7 @@ namespace Multiverse_Launcher
 				UserIni.Write("CheckDay", Convert.ToString(today.Day), "Version");
 				UserIni.Write("CheckMonth", Convert.ToString(today.Month), "Version");
 				UserIni.Write("CheckYear", Convert.ToString(today.Year), "Version");
-				RegistryKey mlkey = D.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
+				RegistryKey mlkey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
 				if (mlkey != null)
 				{
 					object lngSet = mlkey.GetValue("UpdateXML");
