@@ -480,19 +480,19 @@ namespace Multiverse_Launcher
 				return false;
 			}
 
-			int tmp = 0;
+			int slot = 0;
 			string data = File.ReadAllText(info);
-			int tmp2 = path.LastIndexOf(@"\") + 1;
-			Int32.TryParse(path.Substring(tmp2, path.Length - tmp2), out tmp);
+			int nameStart = path.LastIndexOf(@"\") + 1;
+			Int32.TryParse(path.Substring(nameStart, path.Length - nameStart), out slot);
 
 
-			Library.RealSlot.Add(tmp);
+			Library.RealSlot.Add(slot);
 			Library.Campaign.Add(JsonSerializer.Deserialize<CampaignInfo>(data));
 			LibraryList.Items.Add(Library.Campaign.Last().Title);
 			if (Library.Campaign.Last().Title == LastCampaign) { LibraryList.SelectedIndex = LibraryList.Items.Count - 1; }
 			//Log lines
 			Global.LogHistory += string.Format("\nAdded campaign: {0}\n", Library.Campaign.Last().Title);
-			Global.LogHistory += string.Format("LibraryListIndex: {0}, RealSlot: {1}\n", LibraryList.Items.Count - 1, tmp);
+			Global.LogHistory += string.Format("LibraryListIndex: {0}, RealSlot: {1}\n", LibraryList.Items.Count - 1, slot);
 			return true;
 		}
 
@@ -613,14 +613,14 @@ namespace Multiverse_Launcher
 				name = tinfo.Title;
 				string version = tinfo.Version;
 
-				int tmpInt = 0;
-				int tmp;
+				int slot = 0;
+				int nameStart;
 				foreach (string s in gamedata)
 				{
-					tmp = s.LastIndexOf(@"\") + 1;
-					if (Int32.TryParse(s.Substring(tmp, s.Length - tmp), out tmpInt) || Int32.TryParse(s.Substring(s.Length - 1), out tmpInt))
+					nameStart = s.LastIndexOf(@"\") + 1;
+					if (Int32.TryParse(s.Substring(nameStart, s.Length - nameStart), out slot) || Int32.TryParse(s.Substring(s.Length - 1), out slot))
 					{
-						nodes.Add(tmpInt);
+						nodes.Add(slot);
 						CampaignInfo info = JsonSerializer.Deserialize<CampaignInfo>(File.ReadAllText(s + "\\info.json"));
 						if (info.Title == name && info.Version == version)
 						{
@@ -935,17 +935,17 @@ namespace Multiverse_Launcher
 		private async void CheckVersion()
 		{
 			DateTime today = DateTime.Now;
-			string check1 = UserIni.Read("CheckDay", "Version");
-			string check2 = UserIni.Read("CheckMonth", "Version");
-			string check3 = UserIni.Read("CheckYear", "Version");
+			string storedDay = UserIni.Read("CheckDay", "Version");
+			string storedMonth = UserIni.Read("CheckMonth", "Version");
+			string storedYear = UserIni.Read("CheckYear", "Version");
 			int checkDay = 0;
 			int checkMonth = 0;
 			int checkYear = 0;
-			if (check1 != "") //empty values mean no 'Check' ini file, so no check is required in this case
+			if (storedDay != "") //empty values mean no 'Check' ini file, so no check is required in this case
 			{
-				checkDay = Convert.ToInt32(check1);
-				checkMonth = Convert.ToInt32(check2);
-				checkYear = Convert.ToInt32(check3);
+				checkDay = Convert.ToInt32(storedDay);
+				checkMonth = Convert.ToInt32(storedMonth);
+				checkYear = Convert.ToInt32(storedYear);
 			}
 			if (today.Day != checkDay || today.Month != checkMonth || today.Year != checkYear)
 			{
@@ -956,13 +956,13 @@ namespace Multiverse_Launcher
 				RegistryKey mlkey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\MultiverseLauncher", true);
 				if (mlkey != null)
 				{
-					object lngSet = mlkey.GetValue("UpdateXML");
-					if (lngSet != null)
+					object updateXml = mlkey.GetValue("UpdateXML");
+					if (updateXml != null)
 					{
 						XmlDocument xmldoc = new XmlDocument();
 						try
 						{
-							xmldoc.Load(lngSet.ToString());
+							xmldoc.Load(updateXml.ToString());
 							XmlNodeList currentList = xmldoc.DocumentElement.SelectNodes("/response/current_observation");
 							XmlNodeList majorList = xmldoc.GetElementsByTagName("major");
 							XmlNodeList minorList = xmldoc.GetElementsByTagName("minor");
