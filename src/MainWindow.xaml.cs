@@ -82,8 +82,8 @@ namespace Multiverse_Launcher
 		public MainWindow()
 		{
 			Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
-			SettingsIni = (new Ini.IniFile(Environment.CurrentDirectory + "\\launcher.ini"));
-			DDrawIni = (new Ini.IniFile(Environment.CurrentDirectory + "\\ddraw.ini"));
+			SettingsIni = new Ini.IniFile(Environment.CurrentDirectory + "\\launcher.ini");
+			DDrawIni = new Ini.IniFile(Environment.CurrentDirectory + "\\ddraw.ini");
 			try
 			{
 				InitializeComponent();
@@ -122,7 +122,7 @@ namespace Multiverse_Launcher
 				UserPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\.Multiverse";
 				Directory.CreateDirectory(UserPath);
 
-				UserIni = (new Ini.IniFile(UserPath + "\\user.ini"));
+				UserIni = new Ini.IniFile(UserPath + "\\user.ini");
 				UserIni.Write("LauncherPath", Environment.CurrentDirectory, "General");
 
 				Directory.CreateDirectory(UserPath + "\\crash_dumps");
@@ -834,8 +834,7 @@ namespace Multiverse_Launcher
 				if (!File.Exists(s + "\\info.json"))
 				{
 					DirectoryInfo info = new DirectoryInfo(s);
-					FileInfo[] files = null;
-					files = info.GetFiles("*", SearchOption.AllDirectories);
+					FileInfo[] files = info.GetFiles("*", SearchOption.AllDirectories);
 					if (files.Count() == 0) //if directory is empty, just continue
 					{
 						DeleteDirectory(s);
@@ -963,7 +962,6 @@ namespace Multiverse_Launcher
 						try
 						{
 							xmldoc.Load(updateXml.ToString());
-							XmlNodeList currentList = xmldoc.DocumentElement.SelectNodes("/response/current_observation");
 							XmlNodeList majorList = xmldoc.GetElementsByTagName("major");
 							XmlNodeList minorList = xmldoc.GetElementsByTagName("minor");
 							XmlNodeList patchList = xmldoc.GetElementsByTagName("patch");
@@ -1164,7 +1162,7 @@ namespace Multiverse_Launcher
 
 			string xRes = "0";
 			string yRes = "0";
-			string res = ((screen_resolution.SelectedItem as ListBoxItem).Content).ToString();
+			string res = (screen_resolution.SelectedItem as ListBoxItem).Content.ToString();
 			xRes = res.Split(new char[] { 'x' }).First();
 			yRes = res.Split(new char[] { 'x' }).Last();
 			xRes = xRes.Replace(" ", string.Empty);
@@ -1429,7 +1427,7 @@ namespace Multiverse_Launcher
 			SettingsIni.Write(stay_selected.Name, Convert.ToString(stay_selected.SelectedIndex), _g);
 			SettingsIni.Write(autocast_spell.Name, Convert.ToString(autocast_spell.SelectedIndex), _g);
 			SettingsIni.Write(hotkey.Name, Convert.ToString(hotkey.SelectedIndex), _g);
-			SettingsIni.Write(arguments.Name, Convert.ToString(arguments.Text), _g);
+			SettingsIni.Write(arguments.Name, arguments.Text, _g);
 			SettingsIni.Write(player_sounds.Name, Convert.ToString(player_sounds.SelectedIndex), _g);
 			SettingsIni.Write(AI_sounds.Name, Convert.ToString(AI_sounds.SelectedIndex), _g);
 			SettingsIni.Write(input_type.Name, Convert.ToString(input_type.SelectedIndex), _g);
@@ -1570,7 +1568,7 @@ namespace Multiverse_Launcher
 					if (file != null)
 					{
 						//We have now found a valid mod, so store it in a list
-						Ini.IniFile ini = (new Ini.IniFile(file));
+						Ini.IniFile ini = new Ini.IniFile(file);
 						ModInfo mod = new ModInfo();
 						mod.Path = d;
 						mod.DirectoryName = Path.GetFileName(Path.GetDirectoryName(file));
@@ -1652,9 +1650,8 @@ namespace Multiverse_Launcher
 						title.Foreground = System.Windows.Media.Brushes.White;
 						title.Text = ModsList[i].Title;
 						TextBlock desc = (TextBlock)FindName("CDescription" + i);
-						string desc2 = Regex.Unescape(ModsList[i].PreviewDescription);
 						desc.Foreground = System.Windows.Media.Brushes.White;
-						desc.Text = (desc2);
+						desc.Text = Regex.Unescape(ModsList[i].PreviewDescription);
 
 						BitmapImage bsource = new BitmapImage();
 						bsource.BeginInit();
@@ -1789,7 +1786,7 @@ namespace Multiverse_Launcher
 				if (item != null)
 				{
 					ContextMenu parent = ItemsControl.ItemsControlFromItemContainer(item) as ContextMenu;
-					button = (parent.PlacementTarget as Button);
+					button = parent.PlacementTarget as Button;
 				}
 			}
 			return Convert.ToInt32(new string(button.Name.Where(c => char.IsDigit(c)).ToArray()));
@@ -1932,7 +1929,7 @@ namespace Multiverse_Launcher
 			//Update ini
 			if (ModsList[index].Internal)
 			{
-				Ini.IniFile ini = (new Ini.IniFile(ModsList[index].Path + "\\mod.ini"));
+				Ini.IniFile ini = new Ini.IniFile(ModsList[index].Path + "\\mod.ini");
 				ini.Write("Value", Convert.ToString(state), "State");
 			}
 		}
