@@ -618,7 +618,7 @@ namespace Multiverse_Launcher
 				foreach (string s in gamedata)
 				{
 					nameStart = s.LastIndexOf(@"\") + 1;
-					if (Int32.TryParse(s.Substring(nameStart, s.Length - nameStart), out slot) || Int32.TryParse(s.Substring(s.Length - 1), out slot))
+					if (Int32.TryParse(s.Substring(nameStart, s.Length - nameStart), out slot))
 					{
 						nodes.Add(slot);
 						CampaignInfo info = JsonSerializer.Deserialize<CampaignInfo>(File.ReadAllText(s + "\\info.json"));
